@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="AjaxRequest.ashx.cs" Class="dropdown_JQuery14_Net2.AjaxRequest" %>
