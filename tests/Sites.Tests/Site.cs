@@ -1,0 +1,46 @@
+using System.Diagnostics;
+using System.Text.RegularExpressions;
+
+namespace Sites.Tests;
+
+/// <summary>Serves one site with the README's start script on a loopback port while its tests run.</summary>
+public abstract class Site : IDisposable
+{
+    private readonly Process server;
+    public readonly HttpClient Client;
+
+    protected Site(string folder, int port, string readyPath)
+    {
+        var root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "start.sh"))) root = Path.GetDirectoryName(root)!;
+        server = Process.Start(new ProcessStartInfo("bash", ["start.sh", folder, port.ToString()]) { WorkingDirectory = root })!;
+        Client = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}/") };
+        for (var until = DateTime.Now.AddMinutes(5); ; Thread.Sleep(1000))
+        {
+            try { if (Client.GetAsync(readyPath).Result.IsSuccessStatusCode) return; }
+            catch (AggregateException) when (DateTime.Now < until) { }
+            if (server.HasExited || DateTime.Now > until) throw new InvalidOperationException($"{folder} did not start");
+        }
+    }
+
+    public string Get(string path) => Client.GetStringAsync(path).Result;
+
+    public string Post(string path, Dictionary<string, string> form, string? header = null)
+    {
+        var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new FormUrlEncodedContent(form) };
+        if (header != null) request.Headers.Add(header.Split(':')[0], header.Split(':')[1].Trim());
+        return Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+    }
+
+    /// <summary>The texts of the options of the select named name.</summary>
+    public static string[] Options(string html, string name) =>
+        Regex.Matches(Regex.Match(html, $"<select name=\"{name}\".*?</select>", RegexOptions.Singleline).Value, ">([^<]*)</option>")
+            .Select(m => m.Groups[1].Value).ToArray();
+
+    public void Dispose()
+    {
+        Client.Dispose();
+        server.Kill(entireProcessTree: true);
+        server.WaitForExit();
+    }
+}
