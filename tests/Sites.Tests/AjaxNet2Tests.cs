@@ -12,6 +12,7 @@ public class AjaxNet2Tests(Site002 site) : IClassFixture<Site002>
         // The page inserts its prompt into the list the lookup returns, so a second request must not see the first one's.
         for (var i = 0; i < 2; i++)
             Assert.Equal(["请选择", "北京市", "浙江省"], Site.Options(site.Get("Default.aspx"), "dpProvince"));
+        site.AssertScriptsLoad(site.Get("Default.aspx"));
     }
 
     [Fact]

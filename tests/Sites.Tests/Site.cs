@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Net;
 using System.Text.RegularExpressions;
 
 namespace Sites.Tests;
@@ -36,6 +37,13 @@ public abstract class Site : IDisposable
     public static string[] Options(string html, string name) =>
         Regex.Matches(Regex.Match(html, $"<select name=\"{name}\".*?</select>", RegexOptions.Singleline).Value, ">([^<]*)</option>")
             .Select(m => m.Groups[1].Value).ToArray();
+
+    /// <summary>Asserts that every script the page names is served.</summary>
+    public void AssertScriptsLoad(string page)
+    {
+        foreach (Match src in Regex.Matches(page, "<script[^>]* src=\"([^\"]+)\""))
+            Assert.True(Client.GetAsync(WebUtility.HtmlDecode(src.Groups[1].Value)).Result.IsSuccessStatusCode, src.Value);
+    }
 
     public void Dispose()
     {
