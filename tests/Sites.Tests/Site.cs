@@ -16,12 +16,18 @@ public abstract class Site : IDisposable
         while (!File.Exists(Path.Combine(root, "start.sh"))) root = Path.GetDirectoryName(root)!;
         server = Process.Start(new ProcessStartInfo("bash", ["start.sh", folder, port.ToString()]) { WorkingDirectory = root })!;
         Client = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}/") };
-        for (var until = DateTime.Now.AddMinutes(5); ; Thread.Sleep(1000))
-        {
-            try { if (Client.GetAsync(readyPath).Result.IsSuccessStatusCode) return; }
-            catch (AggregateException) when (DateTime.Now < until) { }
-            if (server.HasExited || DateTime.Now > until) throw new InvalidOperationException($"{folder} did not start");
-        }
+        for (var until = DateTime.Now.AddMinutes(5); !Answers(readyPath); Thread.Sleep(1000))
+            if (server.HasExited || DateTime.Now > until)
+            {
+                Dispose();
+                throw new InvalidOperationException($"{folder} did not start");
+            }
+    }
+
+    private bool Answers(string path)
+    {
+        try { return Client.GetAsync(path).Result.IsSuccessStatusCode; }
+        catch (AggregateException) { return false; }
     }
 
     public string Get(string path) => Client.GetStringAsync(path).Result;
