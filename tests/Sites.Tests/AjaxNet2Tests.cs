@@ -10,9 +10,10 @@ public class AjaxNet2Tests(Site002 site) : IClassFixture<Site002>
     public void FirstGetListsTheProvincesEachTime()
     {
         // The page inserts its prompt into the list the lookup returns, so a second request must not see the first one's.
+        var page = "";
         for (var i = 0; i < 2; i++)
-            Assert.Equal(["请选择", "北京市", "浙江省"], Site.Options(site.Get("Default.aspx"), "dpProvince"));
-        site.AssertScriptsLoad(site.Get("Default.aspx"));
+            Assert.Equal(["请选择", "北京市", "浙江省"], Site.Options(page = site.Get("Default.aspx"), "dpProvince"));
+        site.AssertScriptsLoad(page);
     }
 
     [Fact]
@@ -37,6 +38,6 @@ public class AjaxNet2Tests(Site002 site) : IClassFixture<Site002>
         form["__EVENTTARGET"] = source;
         form["__EVENTARGUMENT"] = "";
         form["__ASYNCPOST"] = "true";
-        return site.Post("Default.aspx", form, "X-MicrosoftAjax: Delta=true");
+        return site.Post("Default.aspx", form, ("X-MicrosoftAjax", "Delta=true"));
     }
 }

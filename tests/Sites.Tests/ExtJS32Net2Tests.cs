@@ -1,5 +1,3 @@
-using System.Xml.Linq;
-
 namespace Sites.Tests;
 
 public class Site003() : Site("003_dropdownExtJS32Net2", 18003, "_Default.aspx");
@@ -26,8 +24,7 @@ public class ExtJS32Net2Tests(Site003 site) : IClassFixture<Site003>
     [Fact]
     public void WebServiceAnswersTheDistrictsAsXml()
     {
-        var xml = XDocument.Parse(site.Post("WS2.asmx/GetAreaListByparentID", new() { ["parentId"] = "330200" }));
         Assert.Equal(["海曙区", "江东区", "江北区", "北仑区", "镇海区"],
-            xml.Descendants(XName.Get("Area_Name", "http://tempuri.org/")).Select(e => e.Value));
+            site.WebServiceAreaNames("WS2.asmx", "330200"));
     }
 }

@@ -1,5 +1,3 @@
-using System.Xml.Linq;
-
 namespace Sites.Tests;
 
 public class Site004() : Site("004_dropdownJQuery14Net2", 18004, "Default.aspx");
@@ -39,8 +37,7 @@ public class JQuery14Net2Tests(Site004 site) : IClassFixture<Site004>
     [Fact]
     public void WebServiceAnswersTheDistrictsAsXml()
     {
-        var xml = XDocument.Parse(site.Post("WS1.asmx/GetAreaListByparentID", new() { ["parentId"] = "330100" }));
         Assert.Equal(["上城区", "下城区", "江干区", "拱墅区", "西湖区"],
-            xml.Descendants(XName.Get("Area_Name", "http://tempuri.org/")).Select(e => e.Value));
+            site.WebServiceAreaNames("WS1.asmx", "330100"));
     }
 }

@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
 
 namespace Sites.Tests;
 
@@ -32,12 +33,17 @@ public abstract class Site : IDisposable
 
     public string Get(string path) => Client.GetStringAsync(path).Result;
 
-    public string Post(string path, Dictionary<string, string> form, string? header = null)
+    public string Post(string path, Dictionary<string, string> form, (string Name, string Value)? header = null)
     {
         var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new FormUrlEncodedContent(form) };
-        if (header != null) request.Headers.Add(header.Split(':')[0], header.Split(':')[1].Trim());
+        if (header is var (name, value)) request.Headers.Add(name, value);
         return Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
     }
+
+    /// <summary>The area names that a web service's GetAreaListByparentID answers over HTTP POST.</summary>
+    public IEnumerable<string> WebServiceAreaNames(string asmx, string parentId) =>
+        XDocument.Parse(Post(asmx + "/GetAreaListByparentID", new() { ["parentId"] = parentId }))
+            .Descendants(XName.Get("Area_Name", "http://tempuri.org/")).Select(e => e.Value);
 
     /// <summary>The texts of the options of the select named name.</summary>
     public static string[] Options(string html, string name) =>
