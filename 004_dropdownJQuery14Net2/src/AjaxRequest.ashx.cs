@@ -33,7 +33,7 @@ namespace dropdown_JQuery14_Net2 {
                 for (int i = 0; i < list.Count; i++) {
                     result.Append("{");
                     result.Append("\"Area_ID\":\"" + list[i].Area_ID + "\",");
-                    result.Append("\"Area_Name\":\"" + list[i].Area_Name + "\"");
+                    result.Append("\"Area_Name\":\"" + HttpUtility.JavaScriptStringEncode(list[i].Area_Name) + "\"");
                     //每条数据之间添加一个逗号
                     if (i != list.Count - 1)
                         result.Append("},");

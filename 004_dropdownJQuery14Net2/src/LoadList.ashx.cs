@@ -19,10 +19,10 @@ namespace dropdown_JQuery14_Net2 {
             if (list != null) {
                 for (int i = 0; i < list.Count; i++) {
                     result.Append("{");
-                    // Each item holds only Area_ID and Area_Name, and values are concatenated as
-                    // they are, e.g. {"Area_ID":"1","Area_Name":"a"}.
+                    // Each item holds only Area_ID and Area_Name, with the name escaped for JSON,
+                    // e.g. {"Area_ID":"1","Area_Name":"a"}.
                     result.Append("\"Area_ID\":\"" + list[i].Area_ID + "\",");
-                    result.Append("\"Area_Name\":\"" + list[i].Area_Name + "\"");
+                    result.Append("\"Area_Name\":\"" + HttpUtility.JavaScriptStringEncode(list[i].Area_Name) + "\"");
                     //每条数据之间添加一个逗号
                     if (i != list.Count - 1)
                         result.Append("},");

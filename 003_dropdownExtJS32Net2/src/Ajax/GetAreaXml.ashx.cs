@@ -29,7 +29,7 @@ namespace dropdown_ExtJS32_Net2.Ajax
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < list.Count; i++)
             {
-                sb.Append("{\"Area_Name\":\"" + list[i].Area_Name + "\",");
+                sb.Append("{\"Area_Name\":\"" + HttpUtility.JavaScriptStringEncode(list[i].Area_Name) + "\",");
                 sb.Append("\"Area_ID\":\"" + list[i].Area_ID + "\"},");
             }
             // Each item ends with a comma, so the last one is trimmed. An empty list yields
