@@ -21,9 +21,10 @@ namespace dropdown_Ajax_Net2
 
         protected void dpProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only the city list is rebound here; the district list keeps its old items until a
-            // city is chosen.
+            // The city list is rebound to the new province, and the district list stays empty until
+            // a city is chosen.
             BindDropDownList(dpCity, dpProvince.SelectedValue);
+            dpArea.Items.Clear();
         }
 
         protected void dpCity_SelectedIndexChanged(object sender, EventArgs e)

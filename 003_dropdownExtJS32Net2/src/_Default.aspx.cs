@@ -16,8 +16,8 @@ namespace dropdown_ExtJS32_Net2
             if(!IsPostBack)
                 BindList();
             // Each list's onchange passes its own client ID and the panel to fill. A province
-            // change refills panelArea, and an area change refills panelArea2.
-            dropProvince.Attributes.Add("onchange", "GetAreas('" + dropProvince.ClientID + "','" + panelArea.ClientID + "','Ajax/GetAreaXml.ashx');");            
+            // change refills panelArea and empties dropArea2, and an area change refills panelArea2.
+            dropProvince.Attributes.Add("onchange", "GetAreas('" + dropProvince.ClientID + "','" + panelArea.ClientID + "','Ajax/GetAreaXml.ashx');Ext.getDom('" + dropArea2.ClientID + "').options.length = 0;");            
             dropArea.Attributes.Add("onchange", "GetAreas('" + dropArea.ClientID + "','" + panelArea2.ClientID + "','Ajax/GetAreaXml.ashx');");
         }
 

@@ -8,7 +8,7 @@
     <script type="text/javascript" src="AreaList.js"></script>
     <script type="text/javascript">
         $(function () {
-            $('#dpProvince').change(function () { fillList($('#dpCity'), 'AjaxRequest.ashx', { pid: this.value }); });
+            $('#dpProvince').change(function () { fillList($('#dpCity'), 'AjaxRequest.ashx', { pid: this.value }); $('#dpArea').empty(); });
             $('#dpCity').change(function () { fillList($('#dpArea'), 'AjaxRequest.ashx', { pid: this.value }); });
         });
     </script>

@@ -9,7 +9,7 @@
     <script type="text/javascript">
         $(function () {
             fillList($('#ddl1'), 'LoadList.ashx', { ddlId: '000000' });
-            $('#ddl1').change(function () { fillList($('#ddl2'), 'LoadList.ashx', { ddlId: this.value }); });
+            $('#ddl1').change(function () { fillList($('#ddl2'), 'LoadList.ashx', { ddlId: this.value }); $('#ddl3').empty(); });
             $('#ddl2').change(function () { fillList($('#ddl3'), 'LoadList.ashx', { ddlId: this.value }); });
         });
     </script>
