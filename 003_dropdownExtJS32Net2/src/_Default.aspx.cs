@@ -33,8 +33,8 @@ namespace dropdown_ExtJS32_Net2
             dp.Items.Clear();
             List<Renreza.Framework.Model.Area> list = GetAreaListByparentID(filterID);
             // The prompt item is inserted after the lookup so it is always first. Its ID is
-            // "000000", the same value the top list is filtered by.
-            list.Insert(0, new Renreza.Framework.Model.Area("000000", "请选择", 0,1 ,filterID));
+            // empty, so choosing it asks for no child regions.
+            list.Insert(0, new Renreza.Framework.Model.Area("", "请选择", 0,1 ,filterID));
             dp.DataSource = list;
             dp.DataTextField = "Area_Name";
             dp.DataValueField = "Area_ID";

@@ -24,7 +24,7 @@ namespace dropdown_JQuery14_Net2 {
             List<Area> list = GetAreaListByparentID(filterID);
             // The placeholder goes in at index 0 after the fetch, so the lookup must not return
             // null here.
-            list.Insert(0, new Area("000000", "请选择", 0, 1, filterID));
+            list.Insert(0, new Area("", "请选择", 0, 1, filterID));
             dp.DataSource = list;
             // These names must match the Area property names, the same keys the JSON handlers
             // emit.

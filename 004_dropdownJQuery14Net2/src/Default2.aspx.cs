@@ -24,7 +24,7 @@ namespace dropdown_JQuery14_Net2 {
             List<Area> list = GetAreaListByparentID(filterID);
             // The placeholder heads the list, and its parent is set to filterID. A null result
             // from the lookup would throw here.
-            list.Insert(0, new Area("000000", "请选择", 0, 1, filterID));
+            list.Insert(0, new Area("", "请选择", 0, 1, filterID));
             dp.DataSource = list;
             // These names must match the Area properties and the JSON keys the handlers emit.
             dp.DataTextField = "Area_Name";

@@ -9,6 +9,7 @@ public class ExtJS32Net2Tests(Site003 site) : IClassFixture<Site003>
     {
         var page = site.Get("_Default.aspx");
         Assert.Equal(["请选择", "北京市", "浙江省"], Site.Options(page, "dropProvince"));
+        Assert.Contains("<option value=\"\">请选择</option>", page); // so choosing it lists no provinces as cities
         Assert.Contains("onchange=\"GetAreas(&#39;dropProvince&#39;,&#39;panelArea&#39;,&#39;Ajax/GetAreaXml.ashx&#39;);Ext.getDom(&#39;dropArea2&#39;).options.length = 0;\"", page);
         Assert.Contains("onchange=\"GetAreas(&#39;dropArea&#39;,&#39;panelArea2&#39;,&#39;Ajax/GetAreaXml.ashx&#39;);\"", page);
         site.AssertScriptsLoad(page);

@@ -9,6 +9,7 @@ public class JQuery14Net2Tests(Site004 site) : IClassFixture<Site004>
     {
         var page = site.Get("Default.aspx");
         Assert.Equal(["请选择", "北京市", "浙江省"], Site.Options(page, "dpProvince"));
+        Assert.Contains("<option value=\"\">请选择</option>", page); // so choosing it lists no provinces as cities
         Assert.Contains("'AjaxRequest.ashx'", page);
         site.AssertScriptsLoad(page);
     }
