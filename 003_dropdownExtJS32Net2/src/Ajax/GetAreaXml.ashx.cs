@@ -18,9 +18,7 @@ namespace dropdown_ExtJS32_Net2.Ajax
             // province list with.
             if (context.Request["pid"] != null) pid = context.Request["pid"].ToString();
 
-            List<Area> list = new List<Area>();
-
-            list = Factory.GetAreaController().GetAreaListFindByParentID(pid);
+            List<Area> list = Factory.GetAreaController().GetAreaListFindByParentID(pid);
 
             context.Response.AddHeader("Cache-Control", "no-cache, must-revalidate");
             context.Response.ContentEncoding = Encoding.UTF8;
