@@ -8,12 +8,12 @@ namespace dropdown_JQuery14_Net2 {
     public class AjaxRequest : IHttpHandler {
 
         public void ProcessRequest(HttpContext context) {
-            string strValue = string.Empty;
+            string parentId = string.Empty;
             // A missing pid becomes the empty string, not null, and is still looked up.
             if (context.Request["pid"] != null) {
-                strValue = context.Request["pid"].ToString();
+                parentId = context.Request["pid"].ToString();
             }
-            List<Area> list = Factory.GetAreaController().GetAreaListFindByParentID(strValue);
+            List<Area> list = Factory.GetAreaController().GetAreaListFindByParentID(parentId);
             context.Response.ContentType = "application/json";
             context.Response.ContentEncoding = Encoding.UTF8;
             context.Response.Write(ListToJson(list));

@@ -6,13 +6,13 @@ namespace dropdown_JQuery14_Net2 {
     public class LoadList : IHttpHandler {
 
         public void ProcessRequest(HttpContext context) {
-            string strValue = string.Empty;
+            string parentId = string.Empty;
             // A missing ddlId becomes the empty string, not null, and is still passed to the
             // lookup.
             if (context.Request["ddlId"] != null) {
-                strValue = context.Request["ddlId"].ToString();
+                parentId = context.Request["ddlId"].ToString();
             }
-            var list = Factory.GetAreaController().GetAreaListFindByParentID(strValue);
+            var list = Factory.GetAreaController().GetAreaListFindByParentID(parentId);
             StringBuilder result = new StringBuilder();
             result.Append("[");
             // A null or empty list still yields "[]", so clients always get a JSON array.
